@@ -1,0 +1,38 @@
+// Stand-in for the Silverlight runtime's System.Windows: only the members the app calls.
+namespace System.Windows;
+
+using System.Collections.Generic;
+using System.Windows.Controls;
+using System.Windows.Threading;
+
+public class Application
+{
+    public event EventHandler<StartupEventArgs> Startup;
+    public event EventHandler Exit;
+    public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
+
+    public UserControl RootVisual { get; set; }
+
+    protected void InitializeComponent() => XamlLoader.Load(this);
+
+    // The plug-in's part: Startup once the app is created.
+    internal void Start() => this.Startup?.Invoke(this, new StartupEventArgs());
+}
+
+public class StartupEventArgs : EventArgs
+{
+}
+
+public class ApplicationUnhandledExceptionEventArgs : EventArgs
+{
+    public Exception ExceptionObject { get; internal set; }
+
+    public bool Handled { get; set; }
+}
+
+public class Deployment
+{
+    public static Deployment Current { get; } = new Deployment();
+
+    public Dispatcher Dispatcher { get; } = new Dispatcher();
+}

@@ -1,0 +1,18 @@
+namespace TreeViewBindCheckState.Tests;
+
+using Host;
+using Xunit;
+
+public class PageTests
+{
+    private readonly PluginHost host = new PluginHost();
+
+    [Fact]
+    public void StartShowsTheSampleTreeWithCheckBoxes()
+    {
+        Assert.Equal(
+            "[ ] Item 1\n    [ ] Item 1.1\n    [ ] Item 1.2\n    [ ] Item 1.3\n" +
+            "[ ] Item 2\n[ ] Item 3\n[x] Item 4\n[x] Item 5\n",
+            this.host.Draw());
+    }
+}

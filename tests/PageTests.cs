@@ -15,4 +15,16 @@ public class PageTests
             "[ ] Item 2\n[ ] Item 3\n[x] Item 4\n[x] Item 5\n",
             this.host.Draw());
     }
+
+    [Fact]
+    public void CheckingAnItemChecksItsChildrenOnly()
+    {
+        this.host.Click("Item 1");
+
+        Assert.Equal(
+            "[x] Item 1\n    [x] Item 1.1\n    [x] Item 1.2\n    [x] Item 1.3\n" +
+            "[ ] Item 2\n[ ] Item 3\n[x] Item 4\n[x] Item 5\n",
+            this.host.Draw());
+    }
+
 }

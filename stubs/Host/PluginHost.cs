@@ -1,10 +1,11 @@
 // Stand-in for the web page and the Silverlight plug-in that host the app: creates App, raises
-// Startup and draws the page's tree as text, one item a line.
+// Startup, draws the page's tree as text, one item a line, and takes each typed line as a click.
 namespace Host;
 
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Automation;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
@@ -25,6 +26,11 @@ public class PluginHost
     {
         PluginHost host = new PluginHost();
         Console.Write(host.Draw());
+        for (string line; (line = Console.ReadLine()) != null;)
+        {
+            Console.Write(host.Click(line) ? host.Draw() : "No item has the header \"" + line + "\".\n");
+        }
+        host.App.Stop();
     }
 
     public string Draw()
@@ -36,6 +42,17 @@ public class PluginHost
             text += indent + (this.Tree.IsOptionElementsEnabled ? box : string.Empty) + item.Header + "\n";
         }
         return text;
+    }
+
+    // A click on the check box of the item with this header: its CheckState toggles.
+    public bool Click(string header)
+    {
+        RadTreeViewItem item = Walk(this.Tree.ItemsSource, string.Empty).FirstOrDefault(x => Equals(x.Item.Header, header)).Item;
+        if (item != null)
+        {
+            item.CheckState = item.CheckState == ToggleState.On ? ToggleState.Off : ToggleState.On;
+        }
+        return item != null;
     }
 
     private static IEnumerable<(RadTreeViewItem Item, string Indent)> Walk(IEnumerable items, string indent)

@@ -15,8 +15,10 @@ public class Application
 
     protected void InitializeComponent() => XamlLoader.Load(this);
 
-    // The plug-in's part: Startup once the app is created.
+    // The plug-in's part: Startup once the app is created, Exit when the page closes.
     internal void Start() => this.Startup?.Invoke(this, new StartupEventArgs());
+
+    internal void Stop() => this.Exit?.Invoke(this, EventArgs.Empty);
 }
 
 public class StartupEventArgs : EventArgs

@@ -1,5 +1,7 @@
 namespace TreeViewBindCheckState.Tests;
 
+using System;
+using System.IO;
 using Host;
 using Xunit;
 
@@ -27,4 +29,15 @@ public class PageTests
             this.host.Draw());
     }
 
+    [Fact]
+    public void UnhandledErrorIsReportedToThePage()
+    {
+        this.host.Tree.Checked += (sender, e) => throw new InvalidOperationException("a \"quoted\" error");
+        StringWriter page = new StringWriter();
+        Console.SetError(page);
+
+        this.host.Click("Item 2");
+
+        Assert.StartsWith("throw new Error(\"Unhandled Error in Silverlight 2 Application a 'quoted' error", page.ToString());
+    }
 }

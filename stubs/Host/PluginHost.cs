@@ -50,7 +50,7 @@ public class PluginHost
         RadTreeViewItem item = Walk(this.Tree.ItemsSource, string.Empty).FirstOrDefault(x => Equals(x.Item.Header, header)).Item;
         if (item != null)
         {
-            item.CheckState = item.CheckState == ToggleState.On ? ToggleState.Off : ToggleState.On;
+            this.App.Input(() => item.CheckState = item.CheckState == ToggleState.On ? ToggleState.Off : ToggleState.On);
         }
         return item != null;
     }

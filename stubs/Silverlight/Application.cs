@@ -19,6 +19,26 @@ public class Application
     internal void Start() => this.Startup?.Invoke(this, new StartupEventArgs());
 
     internal void Stop() => this.Exit?.Invoke(this, EventArgs.Empty);
+
+    // Input runs inside a catch: what escapes the app's code is raised as UnhandledException and goes
+    // on up unless a handler sets Handled. Then the dispatcher runs what BeginInvoke queued.
+    internal void Input(Action input)
+    {
+        try
+        {
+            input();
+        }
+        catch (Exception exception)
+        {
+            var e = new ApplicationUnhandledExceptionEventArgs { ExceptionObject = exception };
+            this.UnhandledException?.Invoke(this, e);
+            if (!e.Handled)
+            {
+                throw;
+            }
+        }
+        Deployment.Current.Dispatcher.Run();
+    }
 }
 
 public class StartupEventArgs : EventArgs

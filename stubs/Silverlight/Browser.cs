@@ -8,7 +8,6 @@ public static class HtmlPage
 
 public class HtmlWindow
 {
-    public void Eval(string code)
-    {
-    }
+    // No script engine: the script goes to standard error, where the page's console would show it.
+    public void Eval(string code) => Console.Error.WriteLine(code);
 }

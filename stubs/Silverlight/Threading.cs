@@ -8,4 +8,12 @@ public class Dispatcher
     private readonly Queue<Action> queue = new Queue<Action>();
 
     public void BeginInvoke(Action action) => this.queue.Enqueue(action);
+
+    internal void Run()
+    {
+        while (this.queue.Count > 0)
+        {
+            this.queue.Dequeue()();
+        }
+    }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the Silverlight runtime's System.Windows: only the members the app calls.
 namespace System.Windows;
 
-using System.Collections.Generic;
 using System.Windows.Controls;
 using System.Windows.Threading;
 

@@ -65,12 +65,16 @@ internal static class XamlLoader
     private static object Create(XElement element, object root)
     {
         string ns = element.Name.NamespaceName, name = element.Name.LocalName;
-        Type type = typeof(Grid).Assembly.GetType("System.Windows.Controls." + name);
+        Type type;
         if (ns.StartsWith("clr-namespace:"))
         {
             // clr-namespace:N;assembly=A is N in A; clr-namespace:N alone is N in the app's assembly.
             string[] clr = ns.Substring(14).Split(";assembly=");
             type = (clr.Length == 2 ? Assembly.Load(clr[1]) : root.GetType().Assembly).GetType(clr[0] + "." + name);
+        }
+        else
+        {
+            type = typeof(Grid).Assembly.GetType("System.Windows.Controls." + name);
         }
         object result = Activator.CreateInstance(type);
         Fill(result, element, root);
